@@ -60,7 +60,7 @@ public class LiftLevel3 : MonoBehaviour
 
 	public virtual System.Collections.IEnumerator OnTriggerEnter(Collider other)
 	{
-		return new LiftLevel3.OnTriggerEnterGenerator(this).GetEnumerator();
+		return new LiftLevel3.OnTriggerEnterGenerator(other, this).GetEnumerator();
 	}
 
 	[Serializable]
@@ -69,24 +69,53 @@ public class LiftLevel3 : MonoBehaviour
 		[Serializable]
 		internal sealed class OnTriggerEnterEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
 		{
+			internal Collider other;
+
 			internal LiftLevel3 Owner;
 
-			public OnTriggerEnterEnumerator(LiftLevel3 self_)
+			public OnTriggerEnterEnumerator(Collider other, LiftLevel3 self_)
 			{
+				this.other = other;
 				this.Owner = self_;
+			}
+
+			public override bool MoveNext()
+			{
+				switch (this._state)
+				{
+					case 0:
+						if (this.other.collider.tag == "Player")
+						{
+							this.Owner.thisObject.collider.enabled = false;
+							this.Owner.audioEnter.audio.clip = this.Owner.pickSound;
+							this.Owner.audioEnter.Play();
+							this.Owner.Lift.animation.clip = this.Owner.DoorOpen;
+							this.Owner.Lift.animation.Play();
+							this.Owner.GlasON.active = true;
+							return this.Yield(2, new WaitForSeconds(this.Owner.DoorOpen.length));
+						}
+						break;
+					case 2:
+						this.Owner.glas();
+						break;
+				}
+				return this.YieldDefault(1);
 			}
 		}
 
+		internal Collider other;
+
 		internal LiftLevel3 Owner;
 
-		public OnTriggerEnterGenerator(LiftLevel3 self_)
+		public OnTriggerEnterGenerator(Collider other, LiftLevel3 self_)
 		{
+			this.other = other;
 			this.Owner = self_;
 		}
 
 		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new LiftLevel3.OnTriggerEnterGenerator.OnTriggerEnterEnumerator(this.Owner);
+			return new LiftLevel3.OnTriggerEnterGenerator.OnTriggerEnterEnumerator(this.other, this.Owner);
 		}
 	}
 
