@@ -41,6 +41,14 @@ namespace UnityEngine
 			Printed?.Invoke(line);
 		}
 
+		// Prints a switch turned on or off; one set to what it already was prints nothing.
+		internal static bool Switch(bool was, bool value, string what)
+		{
+			if (was != value)
+				Log($"{what} {(value ? "on" : "off")}");
+			return value;
+		}
+
 		public static void Reset()
 		{
 			frames = 0;

@@ -129,12 +129,7 @@ namespace UnityEngine
 		public bool enabled
 		{
 			get => isEnabled;
-			set
-			{
-				if (isEnabled != value)
-					Host.Log($"{name} {GetType().Name} {(value ? "on" : "off")}");
-				isEnabled = value;
-			}
+			set => isEnabled = Host.Switch(isEnabled, value, $"{name} {GetType().Name}");
 		}
 	}
 
@@ -206,12 +201,7 @@ namespace UnityEngine
 		public bool emit
 		{
 			get => emitting;
-			set
-			{
-				if (emitting != value)
-					Host.Log($"{name} emitter {(value ? "on" : "off")}");
-				emitting = value;
-			}
+			set => emitting = Host.Switch(emitting, value, $"{name} emitter");
 		}
 	}
 
