@@ -59,7 +59,7 @@ public class DoorOpen : MonoBehaviour
 		Door.animation.clip =  DoorClose;
 		Door.animation.Play();
 		
-		yield return new WaitForSeconds(OpenClip.length);		
+		yield return new WaitForSeconds(DoorClose.length);		
 		
 
 		dclosed = true ;

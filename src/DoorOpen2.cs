@@ -58,7 +58,7 @@ public class DoorOpen2 : MonoBehaviour
 		Door.animation.clip =  DoorClose;
 		Door.animation.Play();
 		
-		yield return new WaitForSeconds(DoorOpen.length);		
+		yield return new WaitForSeconds(DoorClose.length);		
 		
 		
 		dclosed = true ;

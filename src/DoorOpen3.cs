@@ -63,7 +63,7 @@ public class DoorOpen3 : MonoBehaviour
 		Door.animation.clip =  DoorClose;
 		Door.animation.Play();
 		
-		yield return new WaitForSeconds(DoorOpen.length);		
+		yield return new WaitForSeconds(DoorClose.length);		
 		
 		
 		dclosed = true ;

@@ -289,9 +289,7 @@ public class RejagOpenDoor : MonoBehaviour
 	{
 		Door.animation.clip = DoorClose;
 		Door.animation.Play();
-		// The wait uses DoorOpen's length, not DoorClose's, so dclosed flips back after the
-		// opening clip's duration even if the closing clip is shorter or longer.
-		yield return new WaitForSeconds(DoorOpen.length);
+		yield return new WaitForSeconds(DoorClose.length);
 		dclosed = true;
 		thisObjects.animation.clip = RC2;
 		thisObjects.animation.Play();
