@@ -56,13 +56,13 @@ public class TriggerAnimation2 : MonoBehaviour
 		yield return new WaitForSeconds(5f);
 		thisObject2.animation.clip = ThirdClip;
 		thisObject2.animation.Play();
-		tutu1();
+		HideGlassAndDestroy();
 	}
 
 	/// <summary>
 	/// Hides Glas and destroys the trigger object, which ends the one-shot sequence.
 	/// </summary>
-	public virtual void tutu1()
+	public virtual void HideGlassAndDestroy()
 	{
 		Glas.active = false;
 		UnityEngine.Object.Destroy(thisObject);
