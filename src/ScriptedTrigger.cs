@@ -60,7 +60,7 @@ public class ScriptedTrigger : MonoBehaviour
 	public virtual IEnumerator scen1 ()
 	{
 		Alma1.active = false;
-		// Alma1 is swapped for Alma2 after the fade-in starts. Then 1 s later the fade reverses
+		// Alma1 is swapped for Alma2 after the fade-out starts. Then 1 s later the fade reverses
 		// and the second clip plays.
 		Alma2.active = true;
 		yield return new WaitForSeconds(1);

@@ -12,7 +12,7 @@ public class TRGlas4 : MonoBehaviour
 	public AudioSource audioEnter;
 
 	/// <summary>
-	/// Fades in at 0.3 and plays a sound, then after 2 s fades out and removes the trigger.
+	/// Fades out at 0.3 and plays a sound, then after 2 s fades in and removes the trigger.
 	/// </summary>
 	public virtual IEnumerator OnTriggerEnter(Collider other)
 	{

@@ -20,7 +20,7 @@ public class TRGlas5 : MonoBehaviour
 	public AudioSource audioEnter;
 
 	/// <summary>
-	/// After a 2 s fade-in, swaps cameras and the monster setup, then fades back out.
+	/// After a 2 s fade-out, swaps cameras and the monster setup, then fades back in.
 	/// </summary>
 	public virtual IEnumerator OnTriggerEnter(Collider other)
 	{
@@ -37,7 +37,7 @@ public class TRGlas5 : MonoBehaviour
 	}
 
 	/// <summary>
-	/// The camera and monster swap happen before the fade-out starts, so it stays hidden.
+	/// The camera and monster swap happen before the fade-in starts, so it stays hidden.
 	/// </summary>
 	public virtual void glas()
 	{

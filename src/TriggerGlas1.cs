@@ -12,7 +12,7 @@ public class TriggerGlas1 : MonoBehaviour
 	public AudioSource audioEnter;
 
 	/// <summary>
-	/// Fades the screen in at 0.3 speed, plays a sound, then after 1 s fades back out.
+	/// Fades the screen out at 0.3 speed, plays a sound, then after 1 s fades back in.
 	/// </summary>
 	public virtual IEnumerator OnTriggerEnter(Collider other)
 	{
@@ -25,13 +25,13 @@ public class TriggerGlas1 : MonoBehaviour
 		audioEnter.audio.clip = pickSound;
 		audioEnter.Play();
 		yield return new WaitForSeconds(1f);
-		FadeOutAndDestroy();
+		FadeInAndDestroy();
 	}
 
 	/// <summary>
 	/// Destroying thisObject removes the trigger, so the fade cannot run again.
 	/// </summary>
-	public virtual void FadeOutAndDestroy()
+	public virtual void FadeInAndDestroy()
 	{
 		FadeInOut.fadeDir = -1;
 		FadeInOut.fadeSpeed = 0.3f;

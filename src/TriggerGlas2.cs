@@ -25,13 +25,13 @@ public class TriggerGlas2 : MonoBehaviour
 		audioEnter.audio.clip = pickSound;
 		audioEnter.Play();
 		yield return new WaitForSeconds(0.5f);
-		FadeOutAndDestroy();
+		FadeInAndDestroy();
 	}
 
 	/// <summary>
-	/// Fade-out speed matches the fade-in so both halves take equal time.
+	/// Fade-in speed matches the fade-out so both halves take equal time.
 	/// </summary>
-	public virtual void FadeOutAndDestroy()
+	public virtual void FadeInAndDestroy()
 	{
 		FadeInOut.fadeDir = -1;
 		FadeInOut.fadeSpeed = 0.5f;

@@ -28,14 +28,14 @@ public class TriggerGlas3 : MonoBehaviour
 			yield return new WaitForSeconds(1f);
 			// The monster appears while the screen is still faded, hiding the pop-in.
 			Monstr.active = true;
-			FadeOutAndDestroy();
+			FadeInAndDestroy();
 		}
 	}
 
-	public virtual void FadeOutAndDestroy()
+	public virtual void FadeInAndDestroy()
 	{
 		FadeInOut.fadeDir = -1;
-		// Fade-out at 0.3 is slower than the 0.8 fade-in, so the reveal lingers.
+		// Fade-in at 0.3 is slower than the 0.8 fade-out, so the reveal lingers.
 		FadeInOut.fadeSpeed = 0.3f;
 		UnityEngine.Object.Destroy(thisObject);
 	}

@@ -14,7 +14,7 @@ public class TriggerGlasONOF : MonoBehaviour
 	public AudioSource audioEnter;
 
 	/// <summary>
-	/// Fades in, plays a sound and shows OBJ at once, then fades out after 2 s.
+	/// Fades out, plays a sound and shows OBJ at once, then fades in after 2 s.
 	/// </summary>
 	public virtual IEnumerator OnTriggerEnter(Collider other)
 	{
@@ -29,10 +29,10 @@ public class TriggerGlasONOF : MonoBehaviour
 		// OBJ stays active after the trigger is destroyed.
 		OBJ.active = true;
 		yield return new WaitForSeconds(2f);
-		FadeOutAndDestroy();
+		FadeInAndDestroy();
 	}
 
-	public virtual void FadeOutAndDestroy()
+	public virtual void FadeInAndDestroy()
 	{
 		FadeInOut.fadeDir = -1;
 		FadeInOut.fadeSpeed = 0.3f;

@@ -29,10 +29,10 @@ public class TriggerGlasOO : MonoBehaviour
 		// OBJ is shown at the start of the fade, before the pause.
 		OBJ.active = true;
 		yield return new WaitForSeconds(0.5f);
-		FadeOutAndDestroy();
+		FadeInAndDestroy();
 	}
 
-	public virtual void FadeOutAndDestroy()
+	public virtual void FadeInAndDestroy()
 	{
 		FadeInOut.fadeDir = -1;
 		FadeInOut.fadeSpeed = 0.5f;
