@@ -25,23 +25,22 @@ public class GlassLodSwitcher : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		bool flag = true;
-		if (player.active == flag)
+		if (player.active)
 		{
 			// Beyond 50 units nothing is called, so the last level set stays active.
-			if (!(Vector3.Distance(transform.position, player.position) >= 50f))
+			if (Vector3.Distance(transform.position, player.position) < 50f)
 			{
 				off();
 			}
-			if (!(Vector3.Distance(transform.position, player.position) >= 35f))
+			if (Vector3.Distance(transform.position, player.position) < 35f)
 			{
 				low();
 			}
-			if (!(Vector3.Distance(transform.position, player.position) >= 14f))
+			if (Vector3.Distance(transform.position, player.position) < 14f)
 			{
 				medium();
 			}
-			if (!(Vector3.Distance(transform.position, player.position) >= 6f))
+			if (Vector3.Distance(transform.position, player.position) < 6f)
 			{
 				higth();
 			}

@@ -42,7 +42,7 @@ public class TriggerLevel5 : MonoBehaviour
 			JOY3.collider.enabled = false;
 			JOY2.collider.enabled = false;
 			JOY1.collider.enabled = false;
-			this.AI.active = false;
+			AI.active = false;
 			CAM.active = true;
 			audioEnter.audio.clip = pickSound1;
 			audioEnter.Play ();

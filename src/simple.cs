@@ -1,7 +1,6 @@
 using System;
 using Boo.Lang;
 using UnityEngine;
-using Object = UnityEngine.Object;
 
 [Serializable]
 public class beautiful : MonoBehaviour
@@ -73,10 +72,10 @@ public class LiftLevel3 : MonoBehaviour
 
 			internal LiftLevel3 Owner;
 
-			public OnTriggerEnterEnumerator(Collider other, LiftLevel3 self_)
+			public OnTriggerEnterEnumerator(Collider other, LiftLevel3 owner)
 			{
 				this.other = other;
-				this.Owner = self_;
+				this.Owner = owner;
 			}
 
 			public override bool MoveNext()
@@ -107,10 +106,10 @@ public class LiftLevel3 : MonoBehaviour
 
 		internal LiftLevel3 Owner;
 
-		public OnTriggerEnterGenerator(Collider other, LiftLevel3 self_)
+		public OnTriggerEnterGenerator(Collider other, LiftLevel3 owner)
 		{
 			this.other = other;
-			this.Owner = self_;
+			this.Owner = owner;
 		}
 
 		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
@@ -306,10 +305,10 @@ public class ResolAND : MonoBehaviour
 	{
 		// Builds a key such as "1920x1080" from the current display mode to match against the
 		// listed strings.
-		Resolution = (Screen.currentResolution.width + "x") + Screen.currentResolution.height;
+		Resolution = Screen.currentResolution.width + "x" + Screen.currentResolution.height;
 		// Each branch is a separate if, but the keys are distinct, so at most one SetResolution
 		// runs. A resolution not listed leaves the screen unchanged.
-		if ((object.Equals(Resolution, "1920x1080") || object.Equals(Resolution, "1920x1200")) || object.Equals(Resolution, "2560x1440"))
+		if (object.Equals(Resolution, "1920x1080") || object.Equals(Resolution, "1920x1200") || object.Equals(Resolution, "2560x1440"))
 		{
 			// High-resolution displays are lowered to 1280x800 fullscreen and capped at a 30 Hz
 			// refresh; the lower branches keep the default refresh rate.
@@ -323,7 +322,7 @@ public class ResolAND : MonoBehaviour
 		{
 			Screen.SetResolution(1280, 800, true);
 		}
-		if (((object.Equals(Resolution, "1280x768") || object.Equals(Resolution, "1280x720")) || object.Equals(Resolution, "1366x768")) || object.Equals(Resolution, "1334x750"))
+		if (object.Equals(Resolution, "1280x768") || object.Equals(Resolution, "1280x720") || object.Equals(Resolution, "1366x768") || object.Equals(Resolution, "1334x750"))
 		{
 			Screen.SetResolution(1280, 720, true);
 		}
@@ -331,7 +330,7 @@ public class ResolAND : MonoBehaviour
 		{
 			Screen.SetResolution(1024, 600, true);
 		}
-		if ((object.Equals(Resolution, "960x540") || object.Equals(Resolution, "854x480")) || object.Equals(Resolution, "800x480"))
+		if (object.Equals(Resolution, "960x540") || object.Equals(Resolution, "854x480") || object.Equals(Resolution, "800x480"))
 		{
 			Screen.SetResolution(800, 480, true);
 		}
@@ -454,8 +453,7 @@ public class AlmaDead : MonoBehaviour
 	{
 		yield return new WaitForSeconds(2);
 		// The scene name must match a scene in the build settings or the load fails.
-		AsyncOperation async = Application.LoadLevelAsync("MainMenu");
-		yield return async;
+		yield return Application.LoadLevelAsync("MainMenu");
 		yield break;
 	}
 }
@@ -596,8 +594,7 @@ public class ENDGAME : MonoBehaviour
 			FadeInOut.fadeSpeed = 0.3f;
 			audioEnter.audio.clip = pickSound2;
 			audioEnter.Play();
-			AsyncOperation async = Application.LoadLevelAsync("Intro6-1");
-			yield return async;
+			yield return Application.LoadLevelAsync("Intro6-1");
 		}
 		else
 		{
@@ -624,8 +621,7 @@ public class ENDGAME : MonoBehaviour
 		FadeInOut.fadeSpeed = 0.3f;
 		audioEnter.audio.clip = pickSound4;
 		audioEnter.Play();
-		AsyncOperation async = Application.LoadLevelAsync("endgamelos");
-		yield return async;
+		yield return Application.LoadLevelAsync("endgamelos");
 		yield break;
 	}
 }
