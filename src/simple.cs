@@ -33,7 +33,6 @@ public class Sparks03 : MonoBehaviour
 	{
 		yield return new WaitForSeconds(4);
 		pickup();
-		yield break;
 	}
 
 	public virtual void pickup()
@@ -190,7 +189,6 @@ public class QestKey : MonoBehaviour
 		yield return new WaitForSeconds(DoorOpen.length);
 		Door.active = false;
 		Destroy(Door);
-		yield break;
 	}
 }
 
@@ -281,7 +279,6 @@ public class RejagOpenDoor : MonoBehaviour
 		dclosed = false;
 		thisObjects.animation.clip = RC1;
 		thisObjects.animation.Play();
-		yield break;
 	}
 
 	public virtual System.Collections.IEnumerator Close()
@@ -292,7 +289,6 @@ public class RejagOpenDoor : MonoBehaviour
 		dclosed = true;
 		thisObjects.animation.clip = RC2;
 		thisObjects.animation.Play();
-		yield break;
 	}
 }
 
@@ -349,7 +345,6 @@ public class DelayedActivator : MonoBehaviour
 		// The second object turns on 2.4 s after Start: 2 s here plus 0.4 s in trupe.
 		yield return new WaitForSeconds(2);
 		StartCoroutine(trupe());
-		yield break;
 	}
 
 	public virtual System.Collections.IEnumerator trupe()
@@ -357,7 +352,6 @@ public class DelayedActivator : MonoBehaviour
 		thisObject1.active = true;
 		yield return new WaitForSeconds(0.4f);
 		steklo();
-		yield break;
 	}
 
 	public virtual void steklo()
@@ -417,7 +411,6 @@ public class Teleport : MonoBehaviour
 			FadeInOut.fadeDir = -1;
 			FadeInOut.fadeSpeed = 0.5f;
 		}
-		yield break;
 	}
 }
 
@@ -446,7 +439,6 @@ public class AlmaDead : MonoBehaviour
 		FadeInOut.fadeDir = 1;
 		FadeInOut.fadeSpeed = 0.5f;
 		StartCoroutine(load());
-		yield break;
 	}
 
 	public virtual System.Collections.IEnumerator load()
@@ -454,7 +446,6 @@ public class AlmaDead : MonoBehaviour
 		yield return new WaitForSeconds(2);
 		// The scene name must match a scene in the build settings or the load fails.
 		yield return Application.LoadLevelAsync("MainMenu");
-		yield break;
 	}
 }
 
@@ -474,7 +465,6 @@ public class DeadGame2 : MonoBehaviour
 		dverca.animation.Play();
 		yield return new WaitForSeconds(5);
 		scen1();
-		yield break;
 	}
 
 	public virtual void scen1()
@@ -562,7 +552,6 @@ public class ENDGAME : MonoBehaviour
 		FadeInOut.fadeDir = -1;
 		FadeInOut.fadeSpeed = 0.3f;
 		StartCoroutine(scen1());
-		yield break;
 	}
 
 	public virtual System.Collections.IEnumerator scen1()
@@ -579,7 +568,6 @@ public class ENDGAME : MonoBehaviour
 		FadeInOut.fadeDir = -1;
 		FadeInOut.fadeSpeed = 0.3f;
 		StartCoroutine(scen2());
-		yield break;
 	}
 
 	public virtual System.Collections.IEnumerator scen2()
@@ -600,7 +588,6 @@ public class ENDGAME : MonoBehaviour
 		{
 			StartCoroutine(scen3());
 		}
-		yield break;
 	}
 
 	public virtual System.Collections.IEnumerator scen3()
@@ -622,6 +609,5 @@ public class ENDGAME : MonoBehaviour
 		audioEnter.audio.clip = pickSound4;
 		audioEnter.Play();
 		yield return Application.LoadLevelAsync("endgamelos");
-		yield break;
 	}
 }
