@@ -42,7 +42,7 @@ public class GlassLodSwitcher : MonoBehaviour
 			}
 			if (Vector3.Distance(transform.position, player.position) < 6f)
 			{
-				higth();
+				high();
 			}
 		}
 	}
@@ -71,7 +71,7 @@ public class GlassLodSwitcher : MonoBehaviour
 		Glas3.active = false;
 	}
 
-	public virtual void higth()
+	public virtual void high()
 	{
 		Glas1.active = false;
 		Glas2.active = false;
